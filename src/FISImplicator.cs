@@ -1,0 +1,5 @@
+public enum FISImplicator {
+  FISImp_Min,
+  FISImp_Product,
+  FISImp_None
+}

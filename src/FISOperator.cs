@@ -1,0 +1,5 @@
+public enum FISOperator {
+  FISOp_And,
+  FISOp_Or,
+  FISOp_None
+}

@@ -1,0 +1,5 @@
+public enum FISOperatorAnd {
+  FISOpAnd_Min,
+  FISOpAnd_Product,
+  FISOpAnd_None
+}

@@ -1,0 +1,5 @@
+public enum FISOperatorOr {
+  FISOpOr_Max,
+  FISOpOr_Probor,
+  FISOpOr_None
+}
