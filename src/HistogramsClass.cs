@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using EventosGDAL;
 
 public class HistogramsClass : IDisposable {
   private HandleRef swigCPtr;

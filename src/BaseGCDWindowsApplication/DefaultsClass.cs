@@ -14,7 +14,7 @@ namespace BaseGCDWindowsApplication
         private static Dictionary<string, string> strGeneral = new Dictionary<string, string>()
         {
             {"OutputDriver", "GTiff"},
-            {"OutputExtenstion", ".tiff"}
+            {"OutputExtension", ".tiff"}
         };
         private static Dictionary<string, int> spatialCoherence = new Dictionary<string, int>()
         {

@@ -1085,7 +1085,7 @@ namespace BaseGCDWindowsApplication
             this.oldInputTechRaderCheckBox.Name = "oldInputTechRaderCheckBox";
             this.oldInputTechRaderCheckBox.Size = new System.Drawing.Size(166, 17);
             this.oldInputTechRaderCheckBox.TabIndex = 8;
-            this.oldInputTechRaderCheckBox.Tag = "Imagery";
+            this.oldInputTechRaderCheckBox.Tag = "Radar";
             this.oldInputTechRaderCheckBox.Text = "Imagery - Spectral Bathymetry";
             this.projectToolTip.SetToolTip(this.oldInputTechRaderCheckBox, "Select if bathymetric survey data was derived from multi- or hyper-spectral image" +
         "ry using a a spectral correlation to water depth.");

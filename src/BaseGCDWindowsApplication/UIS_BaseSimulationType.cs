@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
-using osgeo.gdal;
-using osgeo.osr;
+using OSGeo.GDAL;
+using OSGeo.OSR;
 
 namespace BaseGCDWindowsApplication
 {
