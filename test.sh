@@ -5,8 +5,5 @@ cd "$(dirname "$0")"
 cmake -S src/libgcd -B build
 cmake --build build -j2
 dotnet build tests/GCDTests.csproj -c Debug
-if [ -f src/BaseGCDWindowsApplication/BaseGCDWindowsApplication.csproj ]; then
-  dotnet build src/BaseGCDWindowsApplication/BaseGCDWindowsApplication.csproj -c Debug
-fi
 out=tests/bin/Debug/net48
 xvfb-run -a mono "$out/xunit/xunit.console.exe" "$out/GCDTests.dll" -noappdomain -parallel none "$@"

@@ -4,10 +4,15 @@ using Xunit;
 
 // Probability thresholds and Bayesian updating of libgcd through its C# wrappers, on tiny rasters written by the tests.
 // With sigma = sqrt(0.3^2 + 0.4^2) = 0.5, a cell is real change at 95% when 2 Phi(|DoD| / 0.5) - 1 >= 0.95, i.e. |DoD| >= 0.98.
-public class ProbabilityTests
+public class ProbabilityTests : IDisposable
 {
     const float ND = -9999f;
     readonly string dir = TestRasters.TempDir();
+
+    public void Dispose()
+    {
+        Directory.Delete(dir, true);
+    }
 
     string Asc(string name, double[,] v)
     {

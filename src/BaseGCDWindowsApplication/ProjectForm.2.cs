@@ -207,7 +207,7 @@ namespace BaseGCDWindowsApplication
         }
         private void fillTechnique(String prefix, String technique)
         {
-            bool found = false;
+            CheckBox found = null;
             Panel panel = (Panel)Controls.Find(prefix + "InputTechniquePanel", true)[0];
             CheckBox otherCheckBox = (CheckBox)Controls.Find(prefix + "InputTechOtherCheckBox", true)[0];
             TextBox otherTextBox = (TextBox)Controls.Find(prefix + "InputTechOtherTextBox", true)[0];
@@ -220,21 +220,18 @@ namespace BaseGCDWindowsApplication
                     checkBox = (CheckBox)control;
                     if (control.Tag != null && control.Tag.ToString() == technique)
                     {
-                        checkBox.Checked = false;
-                        checkBox.Checked = true;
-                        found = true;
+                        found = checkBox;
                     }
                     else
                     {
-                        checkBox.Checked = true;
                         checkBox.Checked = false;
                     }
                 }
             }
-            if (found)
+            if (found != null)
             {
-                otherCheckBox.Checked = true;
-                otherCheckBox.Checked = false;
+                found.Checked = false;
+                found.Checked = true;
                 otherTextBox.Text = "";
             }
             else 

@@ -425,7 +425,7 @@ namespace BaseGCDWindowsApplication
             oldUncertaintyEnableLabel.Top = 0;
             oldUncertaintyEnableLabel.BringToFront();
 
-            this.Height = 638;
+            this.Height = (int)(638 * CurrentAutoScaleDimensions.Height / 13F);
 
         }
 
