@@ -6,4 +6,4 @@ cmake -S src/libgcd -B build
 cmake --build build -j2
 dotnet build tests/GCDTests.csproj -c Debug
 out=tests/bin/Debug/net48
-xvfb-run -a mono "$out/xunit/xunit.console.exe" "$out/GCDTests.dll" -noappdomain -parallel none "$@"
+timeout 1800 xvfb-run -a mono "$out/xunit/xunit.console.exe" "$out/GCDTests.dll" -noappdomain -parallel none "$@"

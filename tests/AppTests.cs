@@ -226,6 +226,7 @@ public class AppTests : IDisposable
         DefaultFis(out inputs);
         foreach (string id in inputs)
             sim.NewInputFiles[id] = new InputFileInfoClass(id, Raster(id + ".asc", (r, c) => 1 + r));
+        sim.NewDEMTechnique = "Lidar";
         Assert.True(sim.saveXML(), sim.ErrorMessage);
 
         using (var form = new ProjectForm())
@@ -234,6 +235,9 @@ public class AppTests : IDisposable
             form.Show();
             Application.DoEvents();
             Func<string, Control> find = name => form.Controls.Find(name, true)[0];
+            // the saved survey technique is checked again, and kept
+            Assert.True(((CheckBox)find("newInputTechLidarCheckBox")).Checked);
+            Assert.Equal("Lidar", form.Simulation.NewDEMTechnique);
 
             // the propogated threshold is sqrt(new^2 + old^2) of the techniques' default errors (LiDaR 0.15, Radar 0.35) ...
             ((CheckBox)find("newInputTechLidarCheckBox")).Checked = true;
