@@ -272,6 +272,74 @@ public class AppTests : IDisposable
         }
     }
 
+    // saves the simulation and opens it in the options window, as the main window hands it on
+    static ProjectForm Reopen(SimulationClass sim)
+    {
+        Assert.True(sim.saveXML(), sim.ErrorMessage);
+        var form = new ProjectForm();
+        form.Simulation = sim;
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    [Fact]
+    public void ReopenedSimulationKeepsItsCustomFis()
+    {
+        var sim = NewSimulation("custom");
+        sim.UncertaintyAnalysisType = UncertaintyTypeEnum.Probability;
+        UseDefaultFis(sim);
+        string[] inputs;
+        string custom = Path.Combine(project, "mine.fis");
+        File.Copy(DefaultFis(out inputs), custom);
+        sim.setFISFilename("old", custom, FISTypeEnum.Custom);
+
+        using (var form = Reopen(sim))
+        {
+            Assert.True(((RadioButton)form.Controls.Find("oldCustomFisRadioButton", true)[0]).Checked);
+            Assert.Equal("mine.fis", form.Controls.Find("oldCustomFisLabel", true)[0].Text);
+            Assert.Equal(custom, form.Simulation.getFISFilename("old"));
+            Assert.Equal(FISTypeEnum.Custom, form.Simulation.getVariability("old").FISType);
+        }
+    }
+
+    [Fact]
+    public void RefusedSecondTechniqueKeepsTheFirst()
+    {
+        using (var form = Reopen(NewSimulation("technique")))
+        using (var closer = new Timer { Interval = 50 })
+        {
+            // closes the "Only one technique" warning
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.Modal) open.Close();
+            };
+            ((CheckBox)form.Controls.Find("newInputTechLidarCheckBox", true)[0]).Checked = true;
+            closer.Start();
+            var tls = (CheckBox)form.Controls.Find("newInputTechTlsCheckBox", true)[0];
+            tls.Checked = true;
+
+            Assert.False(tls.Checked);
+            Assert.Equal("Lidar", form.Simulation.NewDEMTechnique);
+        }
+    }
+
+    [Fact]
+    public void ReopenedSimulationKeepsItsConfidenceLevel()
+    {
+        var sim = NewSimulation("confidence");
+        sim.UncertaintyAnalysisType = UncertaintyTypeEnum.Probability;
+        UseUniformErrors(sim, 0.2);
+        sim.ConfidenceLevel = 0.9;
+
+        using (var form = Reopen(sim))
+        {
+            Assert.Equal("0.9", form.Controls.Find("confidenceLevelTextBox", true)[0].Text);
+            Assert.Equal(0.9, form.Simulation.ConfidenceLevel);
+        }
+    }
+
     [Fact]
     public void ThresholdRunsOnAnExistingDoD()
     {

@@ -262,6 +262,7 @@ namespace BaseGCDWindowsApplication
 
                     break;
                 case UncertaintyTypeEnum.Probability:
+                    confidenceLevelTextBox.Text = simulation.ConfidenceLevel.ToString();
                     advancedUncertaintyRadioButton.Checked = false;
                     advancedUncertaintyRadioButton.Checked = true;
                         
@@ -314,10 +315,6 @@ namespace BaseGCDWindowsApplication
 
                     break;
                 case SpatialVariabilityTypeEnum.VariableFIS:
-                    button = (RadioButton)Controls.Find(prefix + "FisRadioButton", true)[0];
-                    button.Checked = false;
-                    button.Checked = true;
-
                     RadioButton tmpButton = (RadioButton)Controls.Find(prefix + "DefaultFisRadioButton", true)[0];
                     Label tmpLabel = (Label)Controls.Find(prefix + "DefaultFisLabel", true)[0];
                     RadioButton tmpCustomButton = (RadioButton)Controls.Find(prefix + "CustomFisRadioButton", true)[0];
@@ -343,6 +340,9 @@ namespace BaseGCDWindowsApplication
                         tmpCustomButton.Checked = false;
                         tmpCustomButton.Checked = true;
                     }
+                    button = (RadioButton)Controls.Find(prefix + "FisRadioButton", true)[0];
+                    button.Checked = false;
+                    button.Checked = true;
 
                     break;
                 case SpatialVariabilityTypeEnum.VariableUser:
@@ -590,6 +590,7 @@ namespace BaseGCDWindowsApplication
                 senderBox.Checked = false;
                 return;
             }
+            if (!senderBox.Checked && numChecks > 0) { return; }
 
             if (senderBox.Checked && senderBox.Tag != null) { filename = senderBox.Tag.ToString(); }
             else { filename = ""; }

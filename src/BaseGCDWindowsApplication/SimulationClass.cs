@@ -751,6 +751,7 @@ namespace BaseGCDWindowsApplication
                         elevThreshold = double.Parse(getXMLElement(uncertaintyElement, "threshold").InnerText);
                         break;
                     case UncertaintyTypeEnum.Probability:
+                        confidence = double.Parse(getXMLElement(uncertaintyElement, "confidence").InnerText);
                         // extract variability info
                         extractVariabilityInfo(getXMLElement(uncertaintyElement, "old_variability"), oldVariability, oldInputFiles);
                         extractVariabilityInfo(getXMLElement(uncertaintyElement, "new_variability"), newVariability, newInputFiles);

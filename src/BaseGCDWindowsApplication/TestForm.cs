@@ -73,7 +73,8 @@ namespace BaseGCDWindowsApplication
         {
             if (checkProject())
             {
-                MenuActionsClass.newSimulation(simulation);
+                SimulationClass named = projectSimulation();
+                if (MenuActionsClass.newSimulation(named) == ReturnValues.OK) { simulation = named; }
                 updateStatus();
             }
         }
@@ -82,7 +83,8 @@ namespace BaseGCDWindowsApplication
         {
             if (checkProject())
             {
-                MenuActionsClass.loadSimulation(simulation);
+                SimulationClass named = projectSimulation();
+                if (MenuActionsClass.loadSimulation(named) == ReturnValues.OK) { simulation = named; }
                 updateStatus();
             }
         }
@@ -163,6 +165,17 @@ namespace BaseGCDWindowsApplication
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// A new simulation in the project folder, as ProjectForm.loadSimulation starts one: a simulation named or loaded
+        /// keeps nothing of the one before.
+        /// </summary>
+        private SimulationClass projectSimulation()
+        {
+            SimulationClass projectSimulation = new SimulationClass();
+            projectSimulation.setProjectFolder(simulation.ProjectFolder);
+            return projectSimulation;
         }
 
         /// <summary>
