@@ -227,13 +227,9 @@ public class AppTests : IDisposable
         foreach (string id in inputs)
             sim.NewInputFiles[id] = new InputFileInfoClass(id, Raster(id + ".asc", (r, c) => 1 + r));
         sim.NewDEMTechnique = "Lidar";
-        Assert.True(sim.saveXML(), sim.ErrorMessage);
 
-        using (var form = new ProjectForm())
+        using (var form = Reopen(sim))
         {
-            form.Simulation = sim;
-            form.Show();
-            Application.DoEvents();
             Func<string, Control> find = name => form.Controls.Find(name, true)[0];
             // the saved survey technique is checked again, and kept
             Assert.True(((CheckBox)find("newInputTechLidarCheckBox")).Checked);
