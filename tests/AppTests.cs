@@ -124,6 +124,7 @@ public class AppTests : IDisposable
     {
         var sim = NewSimulation(kind);
         sim.setOutputFormat(format);
+        sim.NewDEMNotes = "cut & fill, <0.1 m>";
         var outputs = new List<string>();
         switch (kind)
         {
@@ -203,7 +204,12 @@ public class AppTests : IDisposable
         Assert.Equal(sim.OldDEMFilename, back.OldDEMFilename);
         Assert.Equal(sim.NewDEMFilename, back.NewDEMFilename);
         Assert.Equal(format, back.OutputDriver + " " + back.OutputExtension);
-        if (kind == "Threshold") Assert.Equal(0.25, back.ElevationThreshold);
+        Assert.Equal(sim.NewDEMNotes, back.NewDEMNotes);
+        if (kind == "Threshold" || kind == "Propogated")
+        {
+            Assert.Equal(sim.ElevationThreshold, back.ElevationThreshold);
+            Assert.Contains(sim.ElevationThresholdFilename, File.ReadAllText(sim.XMLFilename));
+        }
         Assert.Equal(sim.getVariabilityType("old"), back.getVariabilityType("old"));
         Assert.Equal(sim.getUniformError("new"), back.getUniformError("new"));
         Assert.Equal(sim.getFISFilename("new"), back.getFISFilename("new"));
@@ -345,7 +351,7 @@ public class AppTests : IDisposable
         // ProjectForm's "From existing DoD": a new simulation takes the DoD of the first one
         var sim = new SimulationClass();
         sim.setProjectFolder(project);
-        sim.setSimulationName("second");
+        sim.setSimulationName("cut & fill");
         Assert.True(sim.loadDoD(first.XMLFilename), sim.ErrorMessage);
         sim.UncertaintyAnalysisType = UncertaintyTypeEnum.Threshold;
         sim.ElevationThreshold = 0.45;
@@ -356,6 +362,42 @@ public class AppTests : IDisposable
         Assert.StartsWith(sim.OutputFolder, sim.ElevationThresholdFilename);
         Assert.Equal(8, kept.Values.Cast<double>().Count(v => v != kept.NoData));
         Assert.True(File.Exists(sim.XMLFilename));
+
+        // reloaded, the simulation takes the same DoD
+        var back = new SimulationClass();
+        back.setProjectFolder(project);
+        back.setSimulationName("cut & fill");
+        Assert.True(back.loadXML(), back.ErrorMessage);
+        Assert.Equal(SimulationTypeEnum.DoD, back.Type);
+        Assert.Equal(first.DoDFilename, back.DoDFilename);
+    }
+
+    [Fact]
+    public void FailedDoDLoadIsShown()
+    {
+        // a simulation saved before it ran has no DoD to take
+        var unrun = NewSimulation("unrun");
+        Assert.True(unrun.saveXML(), unrun.ErrorMessage);
+        var shown = new List<string>();
+        using (var form = Reopen(NewSimulation("dod")))
+        using (var answer = new Timer { Interval = 50 })
+        {
+            // picks "unrun" in the list of simulations and closes any other dialog
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var list = open.Controls.Find("simulationsListBox", true).FirstOrDefault() as ListBox;
+                    if (list != null) { list.SelectedItem = "unrun"; open.DialogResult = DialogResult.OK; }
+                    else if (open.Modal) { shown.Add(open.Text); open.Close(); }
+                }
+            };
+            answer.Start();
+            ((RadioButton)form.Controls.Find("fromDodRadioButton", true)[0]).Checked = true;
+            answer.Stop();
+
+            Assert.Equal(new[] { "Error" }, shown);
+        }
     }
 
     [Fact]

@@ -77,6 +77,7 @@ namespace BaseGCDWindowsApplication
             else
                 this.datum = "Unknown";
 
+            ds.Dispose();
             this.valid = true;
         }
 
@@ -111,7 +112,7 @@ namespace BaseGCDWindowsApplication
 
         public bool compare(string path)
         {
-            DEMInfoClass compareDem = new DEMInfoClass(path, 3);
+            DEMInfoClass compareDem = new DEMInfoClass(path, this.precision);
 
             return (compareDem.rows == this.rows && compareDem.columns == this.columns &&
                     compareDem.cellWidth == this.cellWidth && compareDem.cellHeight == this.cellHeight &&

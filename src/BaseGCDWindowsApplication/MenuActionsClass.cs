@@ -37,25 +37,27 @@ namespace BaseGCDWindowsApplication
 
         public static ReturnValues loadSimulation(SimulationClass simulation)
         {
-            SimulationsForm simulationform = new SimulationsForm();
-            simulationform.Directions = "Select a simulation to load:";
-            simulationform.SimulationsFolder = simulation.SimulationsFolder;
-
-            if (simulationform.ShowDialog() == DialogResult.OK)
+            using (SimulationsForm simulationform = new SimulationsForm())
             {
-                simulation.setSimulationName(simulationform.SimulationName);
-                if (simulation.loadXML())
+                simulationform.Directions = "Select a simulation to load:";
+                simulationform.SimulationsFolder = simulation.SimulationsFolder;
+
+                if (simulationform.ShowDialog() == DialogResult.OK)
                 {
-                    return ReturnValues.OK;
+                    simulation.setSimulationName(simulationform.SimulationName);
+                    if (simulation.loadXML())
+                    {
+                        return ReturnValues.OK;
+                    }
+                    else
+                    {
+                        return showError(simulation.ErrorMessage);
+                    }
                 }
                 else
                 {
-                    return showError(simulation.ErrorMessage);
+                    return ReturnValues.Cancel;
                 }
-            }
-            else
-            {
-                return ReturnValues.Cancel;
             }
         }
 

@@ -621,6 +621,7 @@ namespace BaseGCDWindowsApplication
                 showSimpleError(ex.Message);
                 return false;
             }
+            finally { ds.Dispose(); }
         }
         private bool loadDEM(DEMInfoClass demInfo, GroupBox groupBox, String prefix, String title)
         {

@@ -753,6 +753,7 @@ namespace BaseGCDWindowsApplication
                 {
                     Cursor = Cursors.Default;
                     string msg = string.Format("Could not load DoD from {0}: {1}", file, simulation.ErrorMessage);
+                    showSimpleError(msg);
                     return;
                 }
                 else

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Xml;
 using System.Windows.Forms;
 
@@ -737,10 +738,7 @@ namespace BaseGCDWindowsApplication
                 XmlElement root = doc.DocumentElement;
 
                 simType = (SimulationTypeEnum)Enum.Parse(typeof(SimulationTypeEnum), getXMLElement(root, "dod_type").InnerText);
-                if (simType == SimulationTypeEnum.DEMs)
-                {
-                    dodFn = getXMLElement(getXMLElement(root, "dod"), "filename").InnerText;
-                }
+                dodFn = getXMLElement(getXMLElement(root, "dod"), "filename").InnerText;
 
                 XmlElement uncertaintyElement = getXMLElement(root, "uncertainty");
                 uncertaintyType = (UncertaintyTypeEnum)Enum.Parse(typeof(UncertaintyTypeEnum), getXMLElement(uncertaintyElement, "type").InnerText);
@@ -748,6 +746,7 @@ namespace BaseGCDWindowsApplication
                 switch (uncertaintyType)
                 {
                     case UncertaintyTypeEnum.Threshold:
+                    case UncertaintyTypeEnum.Propogated:
                         elevThreshold = double.Parse(getXMLElement(uncertaintyElement, "threshold").InnerText);
                         break;
                     case UncertaintyTypeEnum.Probability:
@@ -1163,14 +1162,16 @@ namespace BaseGCDWindowsApplication
                 {
                     elem = getXMLElement(root, "old_dem");
                     xml = "<filename>{0}</filename><date>{1}</date><technique>{2}</technique><notes>{3}</notes>";
-                    elem.InnerXml = string.Format(xml, oldDemFn, oldDemDate, oldDemTechnique, oldDemNotes);
+                    elem.InnerXml = string.Format(xml, SecurityElement.Escape(oldDemFn), oldDemDate, SecurityElement.Escape(oldDemTechnique),
+                        SecurityElement.Escape(oldDemNotes));
                     addInputs(elem, oldInputFiles);
                 }
                 if (!string.IsNullOrEmpty(this.NewDEMFilename))
                 {
                     elem = getXMLElement(root, "new_dem");
                     xml = "<filename>{0}</filename><date>{1}</date><technique>{2}</technique><notes>{3}</notes>";
-                    elem.InnerXml = string.Format(xml, newDemFn, newDemDate, newDemTechnique, newDemNotes);
+                    elem.InnerXml = string.Format(xml, SecurityElement.Escape(newDemFn), newDemDate, SecurityElement.Escape(newDemTechnique),
+                        SecurityElement.Escape(newDemNotes));
                     addInputs(elem, newInputFiles);
                 }
 
@@ -1178,7 +1179,7 @@ namespace BaseGCDWindowsApplication
 
                 elem = getXMLElement(root, "dod");
                 xml = "<filename type=\"dod\">{0}</filename><plot>{1}</plot>";
-                elem.InnerXml = string.Format(xml, dodFn, dodPlotFn);
+                elem.InnerXml = string.Format(xml, SecurityElement.Escape(dodFn), SecurityElement.Escape(dodPlotFn));
 
                 // uncertainty
 
@@ -1189,12 +1190,14 @@ namespace BaseGCDWindowsApplication
                 switch (uncertaintyType)
                 {
                     case UncertaintyTypeEnum.Threshold:
+                    case UncertaintyTypeEnum.Propogated:
                         xml = "{0}<threshold>{1}</threshold><filename type=\"dod\">{2}</filename><plot>{3}</plot>";
-                        elem.InnerXml = string.Format(xml, elem.InnerXml, elevThreshold, elevThresholdFn, elevThresholdPlotFn);
+                        elem.InnerXml = string.Format(xml, elem.InnerXml, elevThreshold, SecurityElement.Escape(elevThresholdFn),
+                            SecurityElement.Escape(elevThresholdPlotFn));
                         break;
                     case UncertaintyTypeEnum.Probability:
                         xml = "{0}<confidence>{1}</confidence><filename type=\"dod\">{2}</filename><plot>{3}</plot>";
-                        elem.InnerXml = string.Format(xml, elem.InnerXml, confidence, ciFn, ciPlotFn);
+                        elem.InnerXml = string.Format(xml, elem.InnerXml, confidence, SecurityElement.Escape(ciFn), SecurityElement.Escape(ciPlotFn));
                         elem2 = getXMLElement(elem, "old_variability");
                         fillVariabilityElement(elem2, oldVariability);
                         elem2 = getXMLElement(elem, "new_variability");
@@ -1212,7 +1215,9 @@ namespace BaseGCDWindowsApplication
                                         "<post_probability_filename>{8}</post_probability_filename>" +
                                         "<conditional_probability_filename>{9}</conditional_probability_filename>";
                                     elem2.InnerXml = string.Format(xml, movingWinHeight, minNbrPercent, maxNbrPercent,
-                                        postCiFn, postCiPlotFn, nbrErosionFn, nbrDepositionFn, priorProbFn, postProbFn, condProbFn);
+                                        SecurityElement.Escape(postCiFn), SecurityElement.Escape(postCiPlotFn), SecurityElement.Escape(nbrErosionFn),
+                                        SecurityElement.Escape(nbrDepositionFn), SecurityElement.Escape(priorProbFn),
+                                        SecurityElement.Escape(postProbFn), SecurityElement.Escape(condProbFn));
                                     break;
                             }
                         }
@@ -1388,7 +1393,7 @@ namespace BaseGCDWindowsApplication
             string xml = "{0}<input><id>{1}</id><filename>{2}</filename></input>";
             foreach (string name in files.Keys)
             {
-                element.InnerXml = string.Format(xml, element.InnerXml, name, files[name].Path);
+                element.InnerXml = string.Format(xml, element.InnerXml, SecurityElement.Escape(name), SecurityElement.Escape(files[name].Path));
             }
         }
 
@@ -1432,11 +1437,11 @@ namespace BaseGCDWindowsApplication
                 case SpatialVariabilityTypeEnum.VariableFIS:
                     xml = "{0}<fis_type>{1}</fis_type><fis_filename>{2}</fis_filename><fis_error_filename>{3}</fis_error_filename>";
                     element.InnerXml = string.Format(xml, typeXml, variability.FISType.ToString(),
-                        variability.Filename, variability.FISErrorFilename);
+                        SecurityElement.Escape(variability.Filename), SecurityElement.Escape(variability.FISErrorFilename));
                     foreach (string name in variability.FISInputs)
                     {
                         xml = "{0}<fis_input>{1}</fis_input>";
-                        element.InnerXml = string.Format(xml, element.InnerXml, name);
+                        element.InnerXml = string.Format(xml, element.InnerXml, SecurityElement.Escape(name));
                     }
                     break;
                 case SpatialVariabilityTypeEnum.Uniform:
