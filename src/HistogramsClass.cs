@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using EventosGDAL;
 
 public class HistogramsClass : IDisposable {
   private HandleRef swigCPtr;
