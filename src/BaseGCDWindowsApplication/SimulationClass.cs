@@ -97,7 +97,7 @@ namespace BaseGCDWindowsApplication
 
             // Deterministic approach
 
-            elevThreshold = (float)DefaultsClass.getGeneralDbl("ElevationThreshold");
+            elevThreshold = DefaultsClass.getGeneralDbl("ElevationThreshold");
 
             // Probabilistic approach
 
@@ -1186,7 +1186,7 @@ namespace BaseGCDWindowsApplication
                 elem = getXMLElement(root, "uncertainty");
                 xml = "<type>{0}</type>";
                 elem.InnerXml = string.Format(xml, uncertaintyType.ToString());
-                XmlElement elem2;
+                XmlElement childElem;
                 switch (uncertaintyType)
                 {
                     case UncertaintyTypeEnum.Threshold:
@@ -1198,13 +1198,13 @@ namespace BaseGCDWindowsApplication
                     case UncertaintyTypeEnum.Probability:
                         xml = "{0}<confidence>{1}</confidence><filename type=\"dod\">{2}</filename><plot>{3}</plot>";
                         elem.InnerXml = string.Format(xml, elem.InnerXml, confidence, SecurityElement.Escape(ciFn), SecurityElement.Escape(ciPlotFn));
-                        elem2 = getXMLElement(elem, "old_variability");
-                        fillVariabilityElement(elem2, oldVariability);
-                        elem2 = getXMLElement(elem, "new_variability");
-                        fillVariabilityElement(elem2, newVariability);
+                        childElem = getXMLElement(elem, "old_variability");
+                        fillVariabilityElement(childElem, oldVariability);
+                        childElem = getXMLElement(elem, "new_variability");
+                        fillVariabilityElement(childElem, newVariability);
                         if (useBayes)
                         {
-                            elem2 = getXMLElement(elem, "bayesian");
+                            childElem = getXMLElement(elem, "bayesian");
                             switch (bayesType)
                             {
                                 case BayesianTypeEnum.Create:
@@ -1214,7 +1214,7 @@ namespace BaseGCDWindowsApplication
                                         "<prior_probability_filename>{7}</prior_probability_filename>" +
                                         "<post_probability_filename>{8}</post_probability_filename>" +
                                         "<conditional_probability_filename>{9}</conditional_probability_filename>";
-                                    elem2.InnerXml = string.Format(xml, movingWinHeight, minNbrPercent, maxNbrPercent,
+                                    childElem.InnerXml = string.Format(xml, movingWinHeight, minNbrPercent, maxNbrPercent,
                                         SecurityElement.Escape(postCiFn), SecurityElement.Escape(postCiPlotFn), SecurityElement.Escape(nbrErosionFn),
                                         SecurityElement.Escape(nbrDepositionFn), SecurityElement.Escape(priorProbFn),
                                         SecurityElement.Escape(postProbFn), SecurityElement.Escape(condProbFn));
@@ -1251,17 +1251,17 @@ namespace BaseGCDWindowsApplication
                 {
                     doc.LoadXml("<project></project>");
                 }
-                string s = Path.GetFileName(currentSimDir);
-                bool flag = false;
+                string name = Path.GetFileName(currentSimDir);
+                bool listed = false;
                 foreach (XmlNode node in doc.GetElementsByTagName("simulation"))
                 {
-                    if (node.InnerText == s)
+                    if (node.InnerText == name)
                     {
-                        flag = true;
+                        listed = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!listed)
                 {
                     elem = doc.CreateElement("simulation");
                     elem.InnerText = Path.GetFileName(currentSimDir);
@@ -1501,32 +1501,32 @@ namespace BaseGCDWindowsApplication
 
         private bool isValid()
         {
-            bool flag = true;
+            bool valid = true;
             this.errorMessage = "";
             if (string.IsNullOrEmpty(currentSimDir))
             {
                 addError("The simulation folder has not been specified.");
-                flag = false;
+                valid = false;
             }
             if (simType == SimulationTypeEnum.DEMs)
             {
                 if (string.IsNullOrEmpty(oldDemFn))
                 {
                     addError("The old DEM has not been specified.");
-                    flag = false;
+                    valid = false;
                 }
                 if (string.IsNullOrEmpty(newDemFn))
                 {
                     addError("The new DEM has not been specified.");
-                    flag = false;
+                    valid = false;
                 }
             }
             else if (string.IsNullOrEmpty(dodFn))
             {
                 addError("The DoD has not been specified.");
-                flag = false;
+                valid = false;
             }
-            if (flag)
+            if (valid)
             {
                 switch (uncertaintyType)
                 {
@@ -1534,25 +1534,25 @@ namespace BaseGCDWindowsApplication
                         if (elevThreshold <= 0)
                         {
                             addError("Minimum level of detection must be greater than 0.");
-                            flag = false;
+                            valid = false;
                         }
                         break;
                     case UncertaintyTypeEnum.Probability:
                         if (confidence < 0 || confidence > 1)
                         {
                             addError("Confidence level must be between 0 and 1.");
-                            flag = false;
+                            valid = false;
                         }
                         if (oldVariability.VariabilityType != newVariability.VariabilityType)
                         {
                             addError("Spatial variability types for the old and new DEMs must be the same. This will be changed in the future.");
-                            flag = false;
+                            valid = false;
                         }
                         else if (oldVariability.VariabilityType == SpatialVariabilityTypeEnum.Null ||
                             newVariability.VariabilityType == SpatialVariabilityTypeEnum.Null)
                         {
                             addError("Spatial variability type is not set for both the old and new DEMs.");
-                            flag = false;
+                            valid = false;
                         }
                         else
                         {
@@ -1560,13 +1560,13 @@ namespace BaseGCDWindowsApplication
                             bool newValid = isVariabilityValid(newVariability);
                             if (!oldValid || !newValid)
                             {
-                                flag = false;
+                                valid = false;
                             }
                         }
                         break;
                 }
             }
-            if (flag && useBayes)
+            if (valid && useBayes)
             {
                 switch (bayesType)
                 {
@@ -1578,24 +1578,24 @@ namespace BaseGCDWindowsApplication
                         break;
                 }
             }
-            return flag;
+            return valid;
         }
 
         private bool isVariabilityValid(VariabilityClass variability)
         {
-            bool flag = true;
+            bool valid = true;
             switch (variability.VariabilityType)
             {
                 case SpatialVariabilityTypeEnum.VariableFIS:
                     if (string.IsNullOrEmpty(variability.Filename))
                     {
                         addError(string.Format("No FIS file set for {0} DEM.", variability.Prefix));
-                        flag = false;
+                        valid = false;
                     }
                     else if (!variability.FISRules.parseFile(variability.Filename))
                     {
                         addError(string.Format("{0} is not a valid FIS file: {1}", variability.Filename, variability.FISRules.getMsg()));
-                        flag = false;
+                        valid = false;
                     }
                     else
                     {
@@ -1605,7 +1605,7 @@ namespace BaseGCDWindowsApplication
                             {
                                 addError(string.Format("There is no input file for {0} ({1} DEM).", variability.FISRules.getInputName(i),
                                     variability.Prefix));
-                                flag = false;
+                                valid = false;
                             }
                         }
                     }
@@ -1614,11 +1614,11 @@ namespace BaseGCDWindowsApplication
                     if (variability.UniformError <= 0)
                     {
                         addError("Uniform error must be a number greater than 0.");
-                        flag = false;
+                        valid = false;
                     }
                     break;
             }
-            return flag;
+            return valid;
         }
 
         private void setStatus(ToolStripLabel statusLabel, string status)
