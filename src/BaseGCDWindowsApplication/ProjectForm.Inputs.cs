@@ -276,7 +276,7 @@ namespace BaseGCDWindowsApplication
             String prefix = variability.Prefix;
             RadioButton button;
             Label label;
-            double tmp;
+            double uniformError;
 
             switch (variability.VariabilityType)
             {
@@ -301,44 +301,44 @@ namespace BaseGCDWindowsApplication
                     button.Checked = false;
                     button.Checked = true;
 
-                    tmp = simulation.getUniformError(prefix);
+                    uniformError = simulation.getUniformError(prefix);
                     if (variability.Prefix == "new")
                     {
-                        newUniformErrorTextBox.Text = tmp.ToString();
-                        useDefaultNewUniformError = (tmp == getDefaultUniformError(newInputTechniquePanel));
+                        newUniformErrorTextBox.Text = uniformError.ToString();
+                        useDefaultNewUniformError = (uniformError == getDefaultUniformError(newInputTechniquePanel));
                     }
                     else if (variability.Prefix == "old")
                     {
-                        oldUniformErrorTextBox.Text = tmp.ToString();
-                        useDefaultOldUniformError = (tmp == getDefaultUniformError(oldInputTechniquePanel));
+                        oldUniformErrorTextBox.Text = uniformError.ToString();
+                        useDefaultOldUniformError = (uniformError == getDefaultUniformError(oldInputTechniquePanel));
                     }
 
                     break;
                 case SpatialVariabilityTypeEnum.VariableFIS:
-                    RadioButton tmpButton = (RadioButton)Controls.Find(prefix + "DefaultFisRadioButton", true)[0];
-                    Label tmpLabel = (Label)Controls.Find(prefix + "DefaultFisLabel", true)[0];
-                    RadioButton tmpCustomButton = (RadioButton)Controls.Find(prefix + "CustomFisRadioButton", true)[0];
-                    Label tmpCustomLabel = (Label)Controls.Find(prefix + "CustomFisLabel", true)[0];
+                    RadioButton defaultFisButton = (RadioButton)Controls.Find(prefix + "DefaultFisRadioButton", true)[0];
+                    Label defaultFisLabel = (Label)Controls.Find(prefix + "DefaultFisLabel", true)[0];
+                    RadioButton customFisButton = (RadioButton)Controls.Find(prefix + "CustomFisRadioButton", true)[0];
+                    Label customFisLabel = (Label)Controls.Find(prefix + "CustomFisLabel", true)[0];
 
                     if (variability.FISType == FISTypeEnum.Default)
                     {
-                        tmpButton.Tag = variability.Filename;
-                        tmpLabel.Text = Path.GetFileName(variability.Filename);
-                        tmpCustomButton.Tag = null;
-                        tmpCustomLabel.Text = "";
-                        tmpButton.Checked = false;
-                        tmpButton.Checked = true;
+                        defaultFisButton.Tag = variability.Filename;
+                        defaultFisLabel.Text = Path.GetFileName(variability.Filename);
+                        customFisButton.Tag = null;
+                        customFisLabel.Text = "";
+                        defaultFisButton.Checked = false;
+                        defaultFisButton.Checked = true;
                     }
                     else if (variability.FISType == FISTypeEnum.Custom)
                     {
-                        tmpCustomButton.Tag = variability.Filename;
-                        tmpCustomLabel.Text = Path.GetFileName(variability.Filename);
+                        customFisButton.Tag = variability.Filename;
+                        customFisLabel.Text = Path.GetFileName(variability.Filename);
 
 
-                        tmpButton.Tag = null;
-                        tmpLabel.Text = "";
-                        tmpCustomButton.Checked = false;
-                        tmpCustomButton.Checked = true;
+                        defaultFisButton.Tag = null;
+                        defaultFisLabel.Text = "";
+                        customFisButton.Checked = false;
+                        customFisButton.Checked = true;
                     }
                     button = (RadioButton)Controls.Find(prefix + "FisRadioButton", true)[0];
                     button.Checked = false;
@@ -571,7 +571,7 @@ namespace BaseGCDWindowsApplication
             CheckBox senderBox = (CheckBox)sender;
             Panel panel = null;
             TextBox tbOther = null;
-            String filename;
+            String technique;
             CheckBox cb;
             foreach (Control control in senderBox.Parent.Controls)
             {
@@ -592,10 +592,10 @@ namespace BaseGCDWindowsApplication
             }
             if (!senderBox.Checked && numChecks > 0) { return; }
 
-            if (senderBox.Checked && senderBox.Tag != null) { filename = senderBox.Tag.ToString(); }
-            else { filename = ""; }
-            if (senderBox.Name[0] == 'n') { simulation.NewDEMTechnique = filename; }
-            else { simulation.OldDEMTechnique = filename; }
+            if (senderBox.Checked && senderBox.Tag != null) { technique = senderBox.Tag.ToString(); }
+            else { technique = ""; }
+            if (senderBox.Name[0] == 'n') { simulation.NewDEMTechnique = technique; }
+            else { simulation.OldDEMTechnique = technique; }
 
             panel.Enabled = false;
         }

@@ -323,7 +323,7 @@ namespace BaseGCDWindowsApplication
             // create a streamreader to read the ini file
             string currentLine;
             Array lineParts;
-            char[] delimiaters = {':'};
+            char[] delimiters = {':'};
             try
             {
                 fisOptions = new Dictionary<string, List<string>>();
@@ -333,7 +333,7 @@ namespace BaseGCDWindowsApplication
                     while ((currentLine = reader.ReadLine()) != null)
                     {
                         // split the line on the :
-                        lineParts = currentLine.Split(delimiaters);
+                        lineParts = currentLine.Split(delimiters);
                         // the options are stored as a whitespace delimited string
                         // lineParts.GetValue(0) is the FIS name and lineParts.GetValue(1) is a whitespace-delimited string of input names
                         fisOptions[lineParts.GetValue(0).ToString()] = new List<string>(lineParts.GetValue(1).ToString().Split(new char[0]));
