@@ -65,7 +65,7 @@ namespace BaseGCDWindowsApplication
         {
             FolderBrowserDialog folderDialog = new FolderBrowserDialog();
             folderDialog.Description = "Create a new project folder. This folder will contain a folder for each simulation. Optionally, input data can be copied into this folder.";
-            folderDialog.RootFolder = (Environment.SpecialFolder)Environment.SpecialFolder.MyComputer;
+            folderDialog.RootFolder = Environment.SpecialFolder.MyComputer;
             if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 if (simulation.setProjectFolder(folderDialog.SelectedPath))
@@ -90,7 +90,7 @@ namespace BaseGCDWindowsApplication
 			FolderBrowserDialog folderDialog = new FolderBrowserDialog();
 			folderDialog.Description = "Select an existing project folder.";
 			folderDialog.ShowNewFolderButton = false;
-            folderDialog.RootFolder = (Environment.SpecialFolder)Environment.SpecialFolder.MyComputer;
+            folderDialog.RootFolder = Environment.SpecialFolder.MyComputer;
 			if (folderDialog.ShowDialog() == DialogResult.OK)
 			{
                 string projectFolder = folderDialog.SelectedPath;
