@@ -87,7 +87,7 @@ namespace BaseGCDWindowsApplication
         /// </summary>
         private void init()
         {
-            // Domain of Disturbance
+            // DEM of Difference
 
             simType = SimulationTypeEnum.DEMs;
 
